@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using SAP.Middleware.Connector;
-using VoluSoft.Kernel;
+using CalreVo.Kernel;
 
 using AppConnect.Sources;
-using AppConnect.Methodes;
-using AppConnect.Parametrages;
-using AppConnect.Fluxs;
 
 
 namespace QuanoTra
@@ -116,7 +113,8 @@ namespace QuanoTra
         /// <returns></returns>
         public bool EstValide()
         {
-            return true;
+            return !string.IsNullOrWhiteSpace(Hote) && !string.IsNullOrWhiteSpace(Client) && !string.IsNullOrWhiteSpace(User)
+                && !string.IsNullOrWhiteSpace(Numero_System) && !string.IsNullOrWhiteSpace(Fonction) && !string.IsNullOrWhiteSpace(Table);
         }
 
         public void Activer()

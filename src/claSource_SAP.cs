@@ -192,25 +192,7 @@ namespace QuanoTra
             }
             try
             {
-                //Recuperer l'information de destination
-                RfcConfigParameters parms = new RfcConfigParameters() {
-                    { RfcConfigParameters.Name, ConfigurationBase.Nom},
-                    { RfcConfigParameters.Language, ConfigurationBase.Langue},
-                    { RfcConfigParameters.User, ConfigurationBase.User},
-                    { RfcConfigParameters.Password, ConfigurationBase.Password.ToString()},
-                    { RfcConfigParameters.Client, ConfigurationBase.Client},
-                    { RfcConfigParameters.AppServerHost, ConfigurationBase.Hote},
-                    { RfcConfigParameters.SystemNumber, ConfigurationBase.Numero_System},
-                    { RfcConfigParameters.SystemID, ConfigurationBase.ID_systeme}
-                };
-                if (ConfigurationBase.ModeTrace)
-                {
-                    // The trace level is added only in trace mode; otherwise the parameter is left
-                    // out of the destination.
-                    parms.Add(RfcConfigParameters.Trace, "3");
-                }
-                //Mise a jour de la destination
-                RfcDestination rfcDest = RfcDestinationManager.GetDestination(parms);
+                RfcDestination rfcDest = f_getDestination();
                 //creer la fonction avec le nom de fonction
                 IRfcFunction oFunc = rfcDest.Repository.CreateFunction(ConfigurationBase.Fonction);
                 //Parcours de la collection de paramètres pour créer les paramètres
@@ -269,6 +251,32 @@ namespace QuanoTra
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Construit la destination à partir de la configuration.
+        /// </summary>
+        private RfcDestination f_getDestination()
+        {
+            //Recuperer l'information de destination
+            RfcConfigParameters parms = new RfcConfigParameters() {
+                { RfcConfigParameters.Name, ConfigurationBase.Nom},
+                { RfcConfigParameters.Language, ConfigurationBase.Langue},
+                { RfcConfigParameters.User, ConfigurationBase.User},
+                { RfcConfigParameters.Password, ConfigurationBase.Password.ToString()},
+                { RfcConfigParameters.Client, ConfigurationBase.Client},
+                { RfcConfigParameters.AppServerHost, ConfigurationBase.Hote},
+                { RfcConfigParameters.SystemNumber, ConfigurationBase.Numero_System},
+                { RfcConfigParameters.SystemID, ConfigurationBase.ID_systeme}
+            };
+            if (ConfigurationBase.ModeTrace)
+            {
+                // The trace level is added only in trace mode; otherwise the parameter is left
+                // out of the destination.
+                parms.Add(RfcConfigParameters.Trace, "3");
+            }
+            //Mise a jour de la destination
+            return RfcDestinationManager.GetDestination(parms);
         }
 
         /// <summary>
@@ -415,7 +423,16 @@ namespace QuanoTra
         /// </summary>
         public virtual Boolean Tester_Connexion()
         {
-            return false;
+            try
+            {
+                f_getDestination().Ping();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                _strLastError = ex.Message;
+                return false;
+            }
         }
 
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CalreVo.API;
 using CalreVo.Controls;
 
 namespace QuanoTra
