@@ -324,6 +324,8 @@ namespace QuanoTra
                     break;
                 case TypeCode.Decimal:
                     break;
+                case TypeCode.String:
+                    break;
                 default:
                     l_objValeur = string.Empty;
                     break;

@@ -62,7 +62,7 @@ namespace QuanoTra
                 in
                 Enum.GetValues(typeof(TypeCode)))
             {
-                lstTypeCode.Add(new VSDataGridViewItemDataSource(Item,lstTypeCode.ToString()));
+                lstTypeCode.Add(new VSDataGridViewItemDataSource(Item,Item.ToString()));
             }
 
             // Column names match the DataTable columns built in f_InitDataTable so the grid binds
@@ -71,7 +71,7 @@ namespace QuanoTra
                                      eDataGridViewTypeSaisie.NotReadOnly, 100, false,
                                      null).Visible = true;
             grd_Parametres.AddColumn("TypeCode", "TypeCode", eTextBoxColumnType.AnyOther,
-                                     0, false,
+                                     eDataGridViewTypeSaisie.NotReadOnly, 0, false,
                                      null).Visible = false;
             grd_Parametres.AddColumn("Type", "Type", eTextBoxColumnType.AnyOther,
                                      eDataGridViewTypeSaisie.NotReadOnly, 75, false,

@@ -139,8 +139,9 @@ namespace QuanoTra.Tests
         }
 
         [Fact]
-        public void ConvertiValeur_NowPlusOuMoinsJours()
+        public void ConvertiValeur_NowPlusOuMoinsJoursEtTexte()
         {
+            Assert.Equal("bonjour", SAP_Parameters.ConvertiValeur(TypeCode.String, "bonjour"));
             Assert.Equal(DateTime.Today.AddDays(3), ((DateTime)SAP_Parameters.ConvertiValeur(TypeCode.DateTime, "now + 3")).Date);
             Assert.Equal(DateTime.Today.AddDays(-2), ((DateTime)SAP_Parameters.ConvertiValeur(TypeCode.DateTime, "NOW-2")).Date);
         }

@@ -56,12 +56,6 @@ namespace CalreVo.Controls
             return l_objColonne;
         }
 
-        public DataGridViewColumn AddColumn(string p_strNom, string p_strEntete, eTextBoxColumnType p_eType,
-                                            int p_intLargeur, bool p_blnFige, object p_objListe)
-        {
-            return AddColumn(p_strNom, p_strEntete, p_eType, eDataGridViewTypeSaisie.NotReadOnly, p_intLargeur, p_blnFige, p_objListe);
-        }
-
         public object Datasource
         {
             get { return DataSource; }
