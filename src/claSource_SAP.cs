@@ -225,13 +225,13 @@ namespace QuanoTra
                 // ConfigurationBase.Table names the returned parameter.
                 if (ConfigurationBase.TypeRetour == 0)
                 {
-                    IRfcTable xyz = oFunc.GetTable(ConfigurationBase.Table);
-                    dtableResult = ToDataTable(xyz, Libelle);
+                    IRfcTable rfcTable = oFunc.GetTable(ConfigurationBase.Table);
+                    dtableResult = ToDataTable(rfcTable, Libelle);
                 }
                 else
                 {
-                    IRfcStructure xyz = oFunc.GetStructure(ConfigurationBase.Table);
-                    dtableResult = ToDataTable(xyz, Libelle);
+                    IRfcStructure rfcStructure = oFunc.GetStructure(ConfigurationBase.Table);
+                    dtableResult = ToDataTable(rfcStructure, Libelle);
                 }
 
                 // The dataset is replaced only after a successful call and conversion. Any earlier

@@ -325,10 +325,9 @@ namespace QuanoTra
         }
 
         /// <summary>
-        /// This has the same name as the overload above but copies the other way, from the
-        /// parameter into the row.
+        /// Copie le paramètre dans la ligne.
         /// </summary>
-        private void f_DataRowToSAPParametre(DataRow p_dtRow, SAP_Parameters p_Param)
+        private void f_SAPParametreToDataRow(DataRow p_dtRow, SAP_Parameters p_Param)
         {
             p_dtRow["Nom"] = p_Param.Nom;
             p_dtRow["TypeCode"] = (int) p_Param.Type;
