@@ -127,9 +127,6 @@ namespace QuanoTra
         /// </summary>
         private void f_Encrypter_Password()
         {
-            string l_strErreur = string.Empty;
-
-
             try
             {
 
@@ -141,7 +138,7 @@ namespace QuanoTra
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -161,7 +158,6 @@ namespace QuanoTra
         /// <returns></returns>
         private string f_Decrypter_PassWord()
         {
-            string IDE_Retour = string.Empty;
             ClaCryptographie l_objCrypto = new ClaCryptographie(CRY_KEY, CRY_VEC);
 
             if (l_objCrypto.DecrypteChaine(Encrypted_Password) == true)

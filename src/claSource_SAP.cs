@@ -92,8 +92,6 @@ namespace QuanoTra
         /// <returns>Renvoie le nom de la connexion + l'hôte.</returns>
         public override string Configuration_ToString()
         {
-            string strRetVal = String.Empty;
-
             // Returns the placeholder text when the configuration is invalid or its name is blank,
             // so the host is never shown alone.
             if (!Configuration_Valide() || String.IsNullOrWhiteSpace(ConfigurationBase.Nom))
@@ -110,7 +108,6 @@ namespace QuanoTra
         /// </summary>
         public override bool Configuration_Valide()
         {
-            bool blnValide = false;
             // Checked before ConfigurationBase is used, because the cast of a null config would
             // return null.
             if (_claConfig == null)
@@ -118,9 +115,7 @@ namespace QuanoTra
                 return false;
             }
 
-            blnValide = ConfigurationBase.EstValide();
-
-            return blnValide;
+            return ConfigurationBase.EstValide();
         }
 
         /// <summary>
@@ -169,8 +164,7 @@ namespace QuanoTra
             StringReader sr = new StringReader(p_strConf);
             // Deserialize runs before any field is assigned, so malformed XML throws and leaves
             // both _claConfig and Configuration unchanged.
-            Configuration_SAP oConfiguration_SAP = (Configuration_SAP)oXmlSerialiser.Deserialize(sr);
-            _claConfig = oConfiguration_SAP;
+            _claConfig = (Configuration_SAP)oXmlSerialiser.Deserialize(sr);
             this.Configuration = p_strConf;
         }
 
@@ -263,7 +257,7 @@ namespace QuanoTra
                 { RfcConfigParameters.Name, ConfigurationBase.Nom},
                 { RfcConfigParameters.Language, ConfigurationBase.Langue},
                 { RfcConfigParameters.User, ConfigurationBase.User},
-                { RfcConfigParameters.Password, ConfigurationBase.Password.ToString()},
+                { RfcConfigParameters.Password, ConfigurationBase.Password},
                 { RfcConfigParameters.Client, ConfigurationBase.Client},
                 { RfcConfigParameters.AppServerHost, ConfigurationBase.Hote},
                 { RfcConfigParameters.SystemNumber, ConfigurationBase.Numero_System},
@@ -499,8 +493,7 @@ namespace QuanoTra
         private string Convert_SecureToString(SecureString p_strSecPwd)
         {
             NetworkCredential nc = new NetworkCredential("", p_strSecPwd);
-            string strPwd = nc.Password;
-            return strPwd;
+            return nc.Password;
         }
 
         /// <summary>
@@ -509,8 +502,7 @@ namespace QuanoTra
         private SecureString Convert_StringToSecure(string p_strPwd)
         {
             NetworkCredential nc = new NetworkCredential("", p_strPwd);
-            SecureString strSecPwd = nc.SecurePassword;
-            return strSecPwd;
+            return nc.SecurePassword;
         }
     }
 }

@@ -235,8 +235,7 @@ namespace QuanoTra
                 //dé sérialisation de la chaine de connexion
                 var serializer = new XmlSerializer(typeof (Configuration_SAP));
                 var strShema = new StringReader(p_strConf);
-                var varObject = serializer.Deserialize(strShema);
-                _claConfig = (Configuration_SAP) varObject;
+                _claConfig = (Configuration_SAP) serializer.Deserialize(strShema);
                 //positionner les données aussi dans la propriété
                 Configuration = p_strConf;
             }
