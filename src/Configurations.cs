@@ -190,7 +190,7 @@ namespace QuanoTra
         }
 
         /// <summary>
-        /// /// Convertit un type SAP en type code
+        /// Convertit un type SAP en type code
         /// </summary>
         /// <param name="type"></param>
         /// <returns></returns>

@@ -299,7 +299,7 @@ namespace QuanoTra
                     {
                         case RfcDataType.DATE:
                             //Format en date 
-                            dataRow[metadata.Name] = row.GetString(metadata.Name).Substring(0, 4) + row.GetString(metadata.Name).Substring(5, 2) + row.GetString(metadata.Name).Substring(8, 2); ;
+                            dataRow[metadata.Name] = row.GetString(metadata.Name).Substring(0, 4) + row.GetString(metadata.Name).Substring(5, 2) + row.GetString(metadata.Name).Substring(8, 2);
                             break;
                         case RfcDataType.BCD:
                             dataRow[metadata.Name] = row.GetDecimal(metadata.Name);
@@ -352,7 +352,7 @@ namespace QuanoTra
                 {
                     case RfcDataType.DATE:
                         // Format en date
-                        dataRow[field.Metadata.Name] = field.GetString().Substring(0, 4) + field.GetString().Substring(5, 2) + field.GetString().Substring(8, 2); ;
+                        dataRow[field.Metadata.Name] = field.GetString().Substring(0, 4) + field.GetString().Substring(5, 2) + field.GetString().Substring(8, 2);
                         break;
                     case RfcDataType.BCD:
                         dataRow[field.Metadata.Name] = field.GetDecimal();

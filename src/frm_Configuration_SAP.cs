@@ -57,10 +57,7 @@ namespace QuanoTra
         private void f_Configurer_Grille()
         {
             var lstTypeCode = new List<VSDataGridViewItemDataSource>();
-            foreach (var 
-                Item
-                in
-                Enum.GetValues(typeof(TypeCode)))
+            foreach (var Item in Enum.GetValues(typeof(TypeCode)))
             {
                 lstTypeCode.Add(new VSDataGridViewItemDataSource(Item,Item.ToString()));
             }
@@ -103,10 +100,7 @@ namespace QuanoTra
         {
             // The rows are cleared first so that reloading does not duplicate them.
             _dtItems.Rows.Clear();
-            foreach (var 
-                claParam
-                in
-                _claConfig.Items)
+            foreach (var claParam in _claConfig.Items)
             {
                 var drNewRow = _dtItems.NewRow();
                 drNewRow["Nom"] = claParam.Nom;
@@ -124,13 +118,10 @@ namespace QuanoTra
             // Items is rebuilt entirely from the table rows, so the row order becomes the
             // parameter order.
             _claConfig.Items.Clear();
-            foreach (DataRow
-                Row
-                in
-                _dtItems.Rows)
+            foreach (DataRow Row in _dtItems.Rows)
             {
                 var cla_Item = new SAP_Parameters();
-              cla_Item.Nom = Row["Nom"].ToString();
+                cla_Item.Nom = Row["Nom"].ToString();
                 // The plain cast unboxes the stored value: the TypeCode column is typed int, and a
                 // boxed int unboxes directly to an int-based enum.
                 cla_Item.Type = (TypeCode) Row["TypeCode"];
