@@ -205,9 +205,9 @@ namespace QuanoTra
             {
                 //sérialisation de la chaine de connexion
                 var serializer = new XmlSerializer(typeof (Configuration_SAP));
-                var strShema = new StringWriter();
-                serializer.Serialize(strShema, _claConfig);
-                return strShema.ToString();
+                var writer = new StringWriter();
+                serializer.Serialize(writer, _claConfig);
+                return writer.ToString();
             }
             else
             {
@@ -225,8 +225,8 @@ namespace QuanoTra
             {
                 //dé sérialisation de la chaine de connexion
                 var serializer = new XmlSerializer(typeof (Configuration_SAP));
-                var strShema = new StringReader(p_strConf);
-                _claConfig = (Configuration_SAP) serializer.Deserialize(strShema);
+                var reader = new StringReader(p_strConf);
+                _claConfig = (Configuration_SAP) serializer.Deserialize(reader);
                 //positionner les données aussi dans la propriété
                 Configuration = p_strConf;
             }
